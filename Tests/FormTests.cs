@@ -1,0 +1,38 @@
+using GUI;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the real main window, resources and all; needs a display (Xvfb where there is none).
+    /// </summary>
+    public class FormTests
+    {
+        private static T Field<T>(Form form, string name)
+        {
+            return (T)typeof(DecisionSupportSystem).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void MainWindowStartsWithItsMenusAndGroupsEnabledByATitle()
+        {
+            using (var form = new DecisionSupportSystem())
+            {
+                var menu = Field<MenuStrip>(form, "mainMenuBar");
+                Assert.Equal(new[] { "&File", "&Help" }, new[] { menu.Items[0].Text, menu.Items[1].Text });
+                Assert.NotNull(Field<ToolStripMenuItem>(form, "newToolStripMenuItem").Image);
+                Assert.False(Field<GroupBox>(form, "groupBoxCriterion").Enabled);
+
+                Field<TextBox>(form, "textBoxProjectTitle").Text = "Car";
+
+                Assert.True(Field<GroupBox>(form, "groupBoxCriterion").Enabled);
+                Assert.True(Field<GroupBox>(form, "groupBoxVariant").Enabled);
+                Assert.True(Field<GroupBox>(form, "groupBoxResults").Enabled);
+            }
+        }
+    }
+}

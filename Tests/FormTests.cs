@@ -34,5 +34,30 @@ namespace Tests
                 Assert.True(Field<GroupBox>(form, "groupBoxResults").Enabled);
             }
         }
+
+        [Fact]
+        public void NewAfterChoosingAVariantLeavesAnEmptyProjectOnThePlaceholder()
+        {
+            using (var form = new DecisionSupportSystem())
+            {
+                form.Show();
+                Field<TextBox>(form, "textBoxProjectTitle").Text = "Car";
+                Field<TextBox>(form, "textBoxCriterionTitle").Text = "Price";
+                Field<Button>(form, "buttonAddCriterion").PerformClick();
+                foreach (string title in new[] { "A", "B" })
+                {
+                    Field<TextBox>(form, "textBoxVariantsTitle").Text = title;
+                    Field<Button>(form, "buttonAddVariant").PerformClick();
+                }
+                var variants = Field<ComboBox>(form, "comboBoxVariants");
+                variants.SelectedIndex = 2;
+
+                Field<ToolStripMenuItem>(form, "newToolStripMenuItem").PerformClick();
+
+                Assert.Equal("--- All Variants ---", variants.SelectedItem);
+                Assert.Single(variants.Items);
+                Assert.Equal("", Field<TextBox>(form, "textBoxProjectTitle").Text);
+            }
+        }
     }
 }

@@ -374,7 +374,7 @@ namespace GUI
                 comboBoxVariants.Items.Add(new { VariantTitle = v.Title, Variant = v});
             }
 
-            if (selected != null)
+            if (selected != null && comboBoxVariants.Items.Contains(selected))
             {
                 comboBoxVariants.SelectedItem = selected;
             }

@@ -1,3 +1,4 @@
+using DecisionSupportSystemLibrary;
 using GUI;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,6 +58,29 @@ namespace Tests
                 Assert.Equal("--- All Variants ---", variants.SelectedItem);
                 Assert.Single(variants.Items);
                 Assert.Equal("", Field<TextBox>(form, "textBoxProjectTitle").Text);
+            }
+        }
+
+        [Fact]
+        public void OpenedProjectKeepsAndShowsItsDescriptionAndRatingScale()
+        {
+            using (var form = new DecisionSupportSystem())
+            {
+                form.Show();
+                Field<TextBox>(form, "textBoxProjectTitle").Text = "Old";
+                Field<TextBox>(form, "textBoxProjectDescription").Text = "Old description";
+                Field<TextBox>(form, "textBoxRatingScale").Text = "30";
+                var opened = new DecisionProject("Car", "Buying a car", 20);
+
+                // What Open does once the file is read.
+                typeof(DecisionSupportSystem).GetProperty("DecisionController", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(form, new DecisionProjectController(opened));
+                typeof(DecisionSupportSystem).GetMethod("InitializeProject", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                Assert.Equal(("Buying a car", 20), (opened.Description, opened.RatingScale));
+                Assert.Equal("Car", Field<TextBox>(form, "textBoxProjectTitle").Text);
+                Assert.Equal("Buying a car", Field<TextBox>(form, "textBoxProjectDescription").Text);
+                Assert.Equal("20", Field<TextBox>(form, "textBoxRatingScale").Text);
             }
         }
     }

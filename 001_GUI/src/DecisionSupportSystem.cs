@@ -69,10 +69,15 @@ namespace GUI
         /// </summary>
         private void InitializeProject()
         {
+            // ResetComponents writes into the current project through TextChanged, so an opened
+            // project's description and rating scale are read before it runs.
+            string description = DecisionController.DecisionProject.Description;
+            int ratingScale = DecisionController.DecisionProject.RatingScale;
             ResetComponents();
 
             textBoxProjectTitle.Text = DecisionController.DecisionProject.Title;
-            textBoxProjectDescription.Text = DecisionController.DecisionProject.Description;
+            textBoxProjectDescription.Text = description;
+            textBoxRatingScale.Text = ratingScale.ToString();
 
             comboBoxCriterionType.DataSource = Enum.GetValues(typeof(CriterionType));
 

@@ -13,6 +13,9 @@ namespace Tests
     /// </summary>
     public class FormTests
     {
+        private static readonly PropertyInfo Controller =
+            typeof(DecisionSupportSystem).GetProperty("DecisionController", BindingFlags.NonPublic | BindingFlags.Instance);
+
         private static T Field<T>(Form form, string name)
         {
             return (T)typeof(DecisionSupportSystem).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -33,6 +36,10 @@ namespace Tests
                 Assert.True(Field<GroupBox>(form, "groupBoxCriterion").Enabled);
                 Assert.True(Field<GroupBox>(form, "groupBoxVariant").Enabled);
                 Assert.True(Field<GroupBox>(form, "groupBoxResults").Enabled);
+
+                Field<TextBox>(form, "textBoxRatingScale").Text = "20";
+                var controller = (DecisionProjectController)Controller.GetValue(form);
+                Assert.Equal(("Car", 20), (controller.DecisionProject.Title, controller.DecisionProject.RatingScale));
             }
         }
 
@@ -73,8 +80,7 @@ namespace Tests
                 var opened = new DecisionProject("Car", "Buying a car", 20);
 
                 // What Open does once the file is read.
-                typeof(DecisionSupportSystem).GetProperty("DecisionController", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .SetValue(form, new DecisionProjectController(opened));
+                Controller.SetValue(form, new DecisionProjectController(opened));
                 typeof(DecisionSupportSystem).GetMethod("InitializeProject", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
 
                 Assert.Equal(("Buying a car", 20), (opened.Description, opened.RatingScale));

@@ -43,20 +43,45 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Shows the form and fills in project "Car" with criteria Price (weight 5) and Power
+        /// (weight 3), then variants A and B, through the form's own boxes and buttons.
+        /// </summary>
+        private static DecisionProject ShowCarProject(Form form)
+        {
+            form.Show();
+            Field<TextBox>(form, "textBoxProjectTitle").Text = "Car";
+            foreach (var (title, weight) in new[] { ("Price", "5"), ("Power", "3") })
+            {
+                Field<TextBox>(form, "textBoxCriterionTitle").Text = title;
+                Field<TextBox>(form, "textBoxCriterionWeight").Text = weight;
+                Field<Button>(form, "buttonAddCriterion").PerformClick();
+            }
+            foreach (string title in new[] { "A", "B" })
+            {
+                Field<TextBox>(form, "textBoxVariantsTitle").Text = title;
+                Field<Button>(form, "buttonAddVariant").PerformClick();
+            }
+            return ((DecisionProjectController)Controller.GetValue(form)).DecisionProject;
+        }
+
+        /// <summary>
+        /// Types text into a cell through the grid's own editing control and ends the edit.
+        /// </summary>
+        private static void EditCell(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         [Fact]
         public void NewAfterChoosingAVariantLeavesAnEmptyProjectOnThePlaceholder()
         {
             using (var form = new DecisionSupportSystem())
             {
-                form.Show();
-                Field<TextBox>(form, "textBoxProjectTitle").Text = "Car";
-                Field<TextBox>(form, "textBoxCriterionTitle").Text = "Price";
-                Field<Button>(form, "buttonAddCriterion").PerformClick();
-                foreach (string title in new[] { "A", "B" })
-                {
-                    Field<TextBox>(form, "textBoxVariantsTitle").Text = title;
-                    Field<Button>(form, "buttonAddVariant").PerformClick();
-                }
+                ShowCarProject(form);
                 var variants = Field<ComboBox>(form, "comboBoxVariants");
                 variants.SelectedIndex = 2;
 
@@ -87,6 +112,22 @@ namespace Tests
                 Assert.Equal("Car", Field<TextBox>(form, "textBoxProjectTitle").Text);
                 Assert.Equal("Buying a car", Field<TextBox>(form, "textBoxProjectDescription").Text);
                 Assert.Equal("20", Field<TextBox>(form, "textBoxRatingScale").Text);
+            }
+        }
+
+        [Fact]
+        public void RenamingAVariantInTheAllVariantsGridRenamesItInTheCombo()
+        {
+            using (var form = new DecisionSupportSystem())
+            {
+                var project = ShowCarProject(form);
+
+                EditCell(Field<DataGridView>(form, "dataGridViewVariants"), 1, "Title", "C");
+                Application.DoEvents();
+
+                Assert.Equal("C", project.Variants[1].Title);
+                var variants = Field<ComboBox>(form, "comboBoxVariants");
+                Assert.Equal("C", variants.GetItemText(variants.Items[2]));
             }
         }
     }

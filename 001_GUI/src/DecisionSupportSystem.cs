@@ -442,10 +442,10 @@ namespace GUI
         private void DataGridViewVariants_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Only in the all-variants view can a variant title be edited, so the combo box is
-            // rebuilt to show the new titles.
+            // rebuilt to show the new titles, once the grid has ended the edit.
             if (comboBoxVariants.SelectedIndex == 0)
             {
-                UpdateVariantComboBox();
+                BeginInvoke((MethodInvoker)UpdateVariantComboBox);
             }
         }
 

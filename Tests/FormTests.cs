@@ -1,5 +1,6 @@
 using DecisionSupportSystemLibrary;
 using GUI;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -128,6 +129,36 @@ namespace Tests
                 Assert.Equal("C", project.Variants[1].Title);
                 var variants = Field<ComboBox>(form, "comboBoxVariants");
                 Assert.Equal("C", variants.GetItemText(variants.Items[2]));
+            }
+        }
+
+        [Fact]
+        public void RefusedGridEditsLeaveTheProjectAsItWas()
+        {
+            using (var form = new DecisionSupportSystem())
+            {
+                var project = ShowCarProject(form);
+                // Closes each error box once it shows, as a user pressing OK would.
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+                    {
+                        open.Close();
+                    }
+                };
+                timer.Start();
+
+                var criteria = Field<DataGridView>(form, "dataGridViewCriterions");
+                EditCell(criteria, 1, "Weight", "50");
+                // Escape, as the user presses after OK.
+                criteria.CancelEdit();
+                criteria.EndEdit();
+                EditCell(Field<DataGridView>(form, "dataGridViewVariants"), 1, "Title", "A");
+                timer.Stop();
+
+                Assert.Equal(3, project.Criterions[1].Weight);
+                Assert.Equal("B", project.Variants[1].Title);
             }
         }
     }

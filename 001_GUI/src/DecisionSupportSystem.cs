@@ -216,24 +216,24 @@ namespace GUI
                 case "Title":
                     if (e.FormattedValue.ToString() == "")
                     {
-                        cell.Value = cell.Value;
+                        e.Cancel = true;
                         ShowErrorMessage("Title cannot be empty string!");
                     }
                     else if (e.FormattedValue.ToString() != cell.Value.ToString() && DecisionController.ExistsCriterion(e.FormattedValue.ToString()))
                     {
-                        cell.Value = cell.Value;
+                        e.Cancel = true;
                         ShowErrorMessage("Criterion " + e.FormattedValue.ToString() + " already exists!");                       
                     }
                     break;
                 case "Weight":
                     if (e.FormattedValue == null)
                     {
-                        cell.Value = cell.Value;
+                        e.Cancel = true;
                         ShowErrorMessage("Weight cannot be null!");
                     }
                     else if (!double.TryParse(e.FormattedValue.ToString(), out double number) || number < 0 || number > DecisionController.DecisionProject.RatingScale)
                     {
-                        cell.Value = cell.Value;
+                        e.Cancel = true;
                         ShowErrorMessage("Weight cannot be nagative number, has to be less than rating scale and has to be a number!");
                     }
                     break;
@@ -475,19 +475,19 @@ namespace GUI
                 case "Title":
                     if (e.FormattedValue.ToString() == "")
                     {
-                        cell.Value = cell.Value;
+                        e.Cancel = true;
                         ShowErrorMessage("Title cannot be empty string!");
                     }
                     else if (e.FormattedValue.ToString() != cell.Value.ToString() && DecisionController.ExistsVariant(e.FormattedValue.ToString()))
                     {
-                        cell.Value = cell.Value;
+                        e.Cancel = true;
                         ShowErrorMessage("Variant " + e.FormattedValue.ToString() + " already exists!");
                     }
                     break;
                 case "Value":
                     if (e.FormattedValue == null || !double.TryParse(e.FormattedValue.ToString(), out double _))
                     {
-                        cell.Value = cell.Value;
+                        e.Cancel = true;
                         ShowErrorMessage("Value cannot be null and has to be a number!");
                     }
                     break;               

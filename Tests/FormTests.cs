@@ -161,5 +161,31 @@ namespace Tests
                 Assert.Equal("B", project.Variants[1].Title);
             }
         }
+
+        [Fact]
+        public void DeleteKeyTakesACriterionOutOfEveryVariantAndAVariantOutOfTheCombo()
+        {
+            using (var form = new DecisionSupportSystem())
+            {
+                var project = ShowCarProject(form);
+                // As Mono processes the key: OnKeyDown raises KeyDown, then deletes the selected rows.
+                void PressDelete(DataGridView grid)
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells["Title"];
+                    grid.Rows[0].Selected = true;
+                    typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) });
+                }
+
+                PressDelete(Field<DataGridView>(form, "dataGridViewCriterions"));
+                PressDelete(Field<DataGridView>(form, "dataGridViewVariants"));
+                Application.DoEvents();
+
+                Assert.Equal("Power", project.Criterions.Single().Title);
+                Assert.Equal("Power", project.Variants.Single().Criterions.Single().Key.Title);
+                var variants = Field<ComboBox>(form, "comboBoxVariants");
+                Assert.Equal(new[] { "--- All Variants ---", "B" }, variants.Items.Cast<object>().Select(variants.GetItemText));
+            }
+        }
     }
 }

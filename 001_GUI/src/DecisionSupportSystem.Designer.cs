@@ -292,6 +292,7 @@ namespace GUI
             this.dataGridViewCriterions.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.DataGridViewCriterions_CellValidating);
             this.dataGridViewCriterions.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridViewCriterions_CellValueChanged);
             this.dataGridViewCriterions.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.DataGridViewCriterions_UserDeletingRow);
+            this.dataGridViewCriterions.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DataGridViewCriterions_KeyDown);
             // 
             // groupBoxProject
             // 
@@ -477,6 +478,7 @@ namespace GUI
             this.dataGridViewVariants.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.DataGridViewVariants_CellValidating);
             this.dataGridViewVariants.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridViewVariants_CellValueChanged);
             this.dataGridViewVariants.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.DataGridViewVariants_UserDeletedRow);
+            this.dataGridViewVariants.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DataGridViewVariants_KeyDown);
             // 
             // groupBoxResults
             // 

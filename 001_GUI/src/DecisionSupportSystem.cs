@@ -205,6 +205,22 @@ namespace GUI
         }
 
         /// <summary>
+        /// Handles the Delete key in the DataGridView, deleting the selected criteria as UserDeletingRow does.
+        /// </summary>
+        private void DataGridViewCriterions_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Mono deletes the selected rows without raising UserDeletingRow. It raises KeyDown
+            // first, so the criteria leave the variants here.
+            if (e.KeyCode == Keys.Delete && !dataGridViewCriterions.IsCurrentCellInEditMode)
+            {
+                foreach (DataGridViewRow row in dataGridViewCriterions.SelectedRows)
+                {
+                    DataGridViewCriterions_UserDeletingRow(sender, new DataGridViewRowCancelEventArgs(row));
+                }
+            }
+        }
+
+        /// <summary>
         /// Performs validation checks on the data entered by the user in the cells of the DataGridView.
         /// </summary>
         private void DataGridViewCriterions_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -460,6 +476,19 @@ namespace GUI
             if (comboBoxVariants.SelectedIndex == 0)
             {
                 UpdateVariantComboBox();
+            }
+        }
+
+        /// <summary>
+        /// Handles the Delete key in the DataGridView, updating the ComboBox as UserDeletedRow does.
+        /// </summary>
+        private void DataGridViewVariants_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Mono deletes the selected rows without raising UserDeletedRow. It raises KeyDown
+            // first, so the combo box is rebuilt once the rows are gone.
+            if (e.KeyCode == Keys.Delete && !dataGridViewVariants.IsCurrentCellInEditMode)
+            {
+                BeginInvoke((MethodInvoker)(() => DataGridViewVariants_UserDeletedRow(sender, null)));
             }
         }
 

@@ -154,10 +154,14 @@ namespace Tests
                 // Escape, as the user presses after OK.
                 criteria.CancelEdit();
                 criteria.EndEdit();
+                EditCell(criteria, 1, "Title", "Price");
+                criteria.CancelEdit();
+                criteria.EndEdit();
                 EditCell(Field<DataGridView>(form, "dataGridViewVariants"), 1, "Title", "A");
                 timer.Stop();
 
                 Assert.Equal(3, project.Criterions[1].Weight);
+                Assert.Equal("Power", project.Criterions[1].Title);
                 Assert.Equal("B", project.Variants[1].Title);
             }
         }

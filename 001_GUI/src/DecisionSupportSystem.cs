@@ -662,7 +662,7 @@ namespace GUI
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     BinaryFormatter binaryFormatter = new BinaryFormatter();
-                    using (var file = File.OpenWrite(saveFileDialog.FileName))
+                    using (var file = File.Create(saveFileDialog.FileName))
                     {
                         // Only the project object graph is written, so a file can be read back
                         // through the binder above.

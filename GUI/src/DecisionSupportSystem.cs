@@ -123,7 +123,7 @@ namespace GUI
             textBoxCriterionWeight.Clear();
             textBoxProjectDescription.Clear();
             // Clearing the title raises TextChanged, which disables the criterion, variant and
-            // result groups. Line 76 enables them again if the project has a title.
+            // result groups. InitializeProject enables them again when it shows a title.
             textBoxProjectTitle.Clear();
             // Setting "10" goes through TextChanged to the track bar and, if its value differs,
             // into the current project's RatingScale.
@@ -377,7 +377,7 @@ namespace GUI
         {
             // Anonymous-type items compare by their property values. A rebuilt item with the same
             // title and the same Variant reference therefore matches the previous selection and is
-            // reselected at 344. If the title changed, there is no match and the selection stays
+            // reselected below. If the title changed, there is no match and the selection stays
             // on the placeholder.
             object selected = comboBoxVariants.SelectedItem;
             comboBoxVariants.Items.Clear();

@@ -174,10 +174,9 @@ namespace GUI
         private void TextBoxRatingScale_TextChanged(object sender, EventArgs e)
         {
             int value;
-            // The range 5–100 mirrors the track bar's Minimum and Maximum. Assigning a Value
-            // outside it would throw. Text that is out of range or not numeric leaves the scale
-            // unchanged.
-            if (int.TryParse(textBoxRatingScale.Text, out value) && value <= 100 && value >= 5)
+            // Assigning a Value outside the track bar's Minimum and Maximum would throw. Text that
+            // is out of range or not numeric leaves the scale unchanged.
+            if (int.TryParse(textBoxRatingScale.Text, out value) && value <= trackBarRatingScale.Maximum && value >= trackBarRatingScale.Minimum)
             {
                 trackBarRatingScale.Value = value;
             }

@@ -37,15 +37,15 @@ namespace DecisionSupportSystemLibrary.DecisionProcesses
                     // Reset for each pair, so every comparison starts at the most important
                     // criterion.
                     int index = 0;
-                    double secondCriterionValue = MaximizingMatrix[i].GetValuePairOfCriterion(StandardizeWeightsOfCriterions.ElementAt(index).Key).Value;
-                    double firstCriterionValue = MaximizingMatrix[i + 1].GetValuePairOfCriterion(StandardizeWeightsOfCriterions.ElementAt(index).Key).Value;
-                    if (secondCriterionValue < firstCriterionValue)
+                    double currentVariantValue = MaximizingMatrix[i].GetValuePairOfCriterion(StandardizeWeightsOfCriterions.ElementAt(index).Key).Value;
+                    double nextVariantValue = MaximizingMatrix[i + 1].GetValuePairOfCriterion(StandardizeWeightsOfCriterions.ElementAt(index).Key).Value;
+                    if (currentVariantValue < nextVariantValue)
                     {
                         Variant temp = MaximizingMatrix[i];
                         MaximizingMatrix[i] = MaximizingMatrix[i + 1];
                         MaximizingMatrix[i + 1] = temp;
                     }
-                    else if (secondCriterionValue == firstCriterionValue && index + 2 <= StandardizeWeightsOfCriterions.Count())
+                    else if (currentVariantValue == nextVariantValue && index + 2 <= StandardizeWeightsOfCriterions.Count())
                     {
                         index++;
                         DecideEqual(index, i, StandardizeWeightsOfCriterions);
@@ -61,15 +61,15 @@ namespace DecisionSupportSystemLibrary.DecisionProcesses
         private static void DecideEqual(int indexCriterion, int indexVariant, List<CriterionValuePair> criterions)
         {
 
-            double secondCriterionValue = MaximizingMatrix[indexVariant].GetValuePairOfCriterion(criterions.ElementAt(indexCriterion).Key).Value;
-            double firstCriterionValue = MaximizingMatrix[indexVariant + 1].GetValuePairOfCriterion(criterions.ElementAt(indexCriterion).Key).Value;
-            if (secondCriterionValue < firstCriterionValue)
+            double currentVariantValue = MaximizingMatrix[indexVariant].GetValuePairOfCriterion(criterions.ElementAt(indexCriterion).Key).Value;
+            double nextVariantValue = MaximizingMatrix[indexVariant + 1].GetValuePairOfCriterion(criterions.ElementAt(indexCriterion).Key).Value;
+            if (currentVariantValue < nextVariantValue)
             {
                 Variant temp = MaximizingMatrix[indexVariant];
                 MaximizingMatrix[indexVariant] = MaximizingMatrix[indexVariant + 1];
                 MaximizingMatrix[indexVariant + 1] = temp;
             }
-            else if (secondCriterionValue == firstCriterionValue && indexCriterion + 2 <= criterions.Count)
+            else if (currentVariantValue == nextVariantValue && indexCriterion + 2 <= criterions.Count)
             {
                 indexCriterion++;
                 DecideEqual(indexCriterion, indexVariant, criterions);

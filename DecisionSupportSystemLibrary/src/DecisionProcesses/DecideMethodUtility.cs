@@ -11,23 +11,23 @@ namespace DecisionSupportSystemLibrary.DecisionProcesses
         /// </summary>
         public static List<Variant> ConvertToMaximizing(List<Variant> variants, List<Criterion> criterions)
         {
-           List<Variant> conventedVariants = variants.ConvertAll(variant => variant.Clone());
+           List<Variant> convertedVariants = variants.ConvertAll(variant => variant.Clone());
             List<Criterion> criterionList = criterions.ConvertAll(criterion => criterion.Clone());
             for (int j = 0; j < criterionList.Count; j++)
             {
                 if (criterionList[j].Type == CriterionType.MINIMIZING)
                 {
-                    for (int i = 0; i < conventedVariants.Count; i++)
+                    for (int i = 0; i < convertedVariants.Count; i++)
                     {
-                        double currentValue = conventedVariants[i].Criterions[j].Value;
+                        double currentValue = convertedVariants[i].Criterions[j].Value;
                         // Negating a minimizing value lets every criterion be treated as
                         // larger-is-better; for example, a cost of 5 becomes -5.
-                        conventedVariants[i].Criterions[j] = new CriterionValuePair(conventedVariants[i].Criterions[j].Key,
+                        convertedVariants[i].Criterions[j] = new CriterionValuePair(convertedVariants[i].Criterions[j].Key,
                                                currentValue * (-1));
                     }
                 }
             }
-            return conventedVariants;
+            return convertedVariants;
         }
 
         public static List<CriterionValuePair> GetIdealVariant(List<Variant> variants)

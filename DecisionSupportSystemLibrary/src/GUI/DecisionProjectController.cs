@@ -152,16 +152,16 @@ namespace GUI
         /// </summary>
         private bool CheckNeededInformation(out string message)
         {
-            bool flag = true;
+            bool hasNeededInformation = true;
             message = "";
             // Either list being empty fails the check, because the methods index the first variant
             // and criterion.
             if (DecisionProject.Criterions.Count == 0 || DecisionProject.Variants.Count == 0)
             {
                 message += $"Number of criterions or variants is zero!";
-                flag = false;
+                hasNeededInformation = false;
             }
-            return flag;
+            return hasNeededInformation;
         }
     }
 }

@@ -583,11 +583,11 @@ namespace GUI
                         case "ORESTE Method":
                             listViewResults.Columns.Add("Row Sum");
                             //Variant - řádkový součet
-                            var orestResults = DecisionController.DecideOreste();
-                            for (int i = 0; i < orestResults.Count; i++)
+                            var oresteResults = DecisionController.DecideOreste();
+                            for (int i = 0; i < oresteResults.Count; i++)
                             {
-                                var item = new ListViewItem(orestResults[i].Key.Title);
-                                item.SubItems.Add(Math.Round(orestResults[i].Value, 5).ToString());
+                                var item = new ListViewItem(oresteResults[i].Key.Title);
+                                item.SubItems.Add(Math.Round(oresteResults[i].Value, 5).ToString());
                                 listViewResults.Items.Add(item);
                             }
                             break;

@@ -92,10 +92,6 @@ namespace DecisionSupportSystemLibrary.DecisionProcesses
                             {
                                 if (newValue < currentValue)
                                     rank++;
-                            }
-                            if (m != i || j != k)
-                            {
-
                                 if (newValue == currentValue)
                                     numberOfEqualValues++;
                             }
